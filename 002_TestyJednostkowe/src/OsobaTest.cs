@@ -1,4 +1,4 @@
-using JacekMatulewski.Csv;
+using QuariLix.Csv;
 using System;
 
 namespace TestyJednostkowe

@@ -1,4 +1,4 @@
-using JacekMatulewski.Csv;
+using QuariLix.Csv;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
 
