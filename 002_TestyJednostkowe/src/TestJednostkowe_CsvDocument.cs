@@ -26,9 +26,8 @@ namespace TestyJednostkowe
         [TestMethod]
         public void CountTest()
         {
-            // The document is built from an empty list, so this assertion requires Count to report
-            // 10 records.
-            int count = 10;
+            // The document is built from an empty list, so it holds no records.
+            int count = 0;
 
             Assert.AreEqual(count, element.Count);
         }

@@ -31,12 +31,10 @@ namespace TestyJednostkowe
         }
 
         [TestMethod]
-        [ExpectedException(typeof(NullReferenceException))]
         public void ToValuesTest()
         {
-            // Called on a record that was never parsed, which is expected to throw
-            // NullReferenceException.
-            element.ToValues();
+            // Called on a record that was never parsed, which is expected to return null.
+            Assert.IsNull(element.ToValues());
         }
     }
 }
