@@ -213,5 +213,39 @@ namespace CsvDocumentUnitTest
         }
         #endregion
 
+        #region test8 - CreateEmptyFile, AddRecord with save and Load
+        /// <summary>
+        /// A test for records saved one by one into a new empty file and loaded back
+        /// </summary>
+        [TestMethod()]
+        public void CreateEmptyFileAddRecordLoadTest1()
+        {
+            string directory = System.IO.Directory.CreateTempSubdirectory().FullName;
+            QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<string>> document = QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<string>>.CreateEmptyFile(directory, '#', "records", "csv");
+            QuariLix.Csv.CsvUniformRecord<string> other = new QuariLix.Csv.CsvUniformRecord<string>();
+            other.ParseValues(new string[] { "5", "6" });
+            document.AddRecord(record1, true);
+            document.AddRecord(other, true);
+            QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<string>> target = QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<string>>.Load(System.IO.Path.Combine(directory, "records.csv"), '#', null);
+            Assert.AreEqual(2, target.Count);
+            CollectionAssert.AreEqual(record1.ToValues(), target[0].ToValues());
+            CollectionAssert.AreEqual(other.ToValues(), target[1].ToValues());
+            System.IO.Directory.Delete(directory, true);
+        }
+        #endregion
+
+        #region test9 - AddRecord expects exception
+        /// <summary>
+        /// A test for AddRecord with a value that holds a line break, since one record is one line
+        /// </summary>
+        [TestMethod()]
+        [ExpectedException(typeof(System.ArgumentException))]
+        public void AddRecordTest4()
+        {
+            record3.ParseValues(new string[] { "1", "2\n3" });
+            TestClass1.AddRecord(record3, false);
+        }
+        #endregion
+
     }
 }
