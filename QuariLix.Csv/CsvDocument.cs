@@ -8,6 +8,7 @@ namespace QuariLix.Csv
     /// </summary>
     public class CsvDocument<T> where T : ICsvRecord
     {
+        private static readonly char[] lineBreaks = new char[] { '\r', '\n' };
         private List<T> records = new List<T>();
         /// <summary>
         /// Handed to every record's ToValues; CsvDocumentNet sets it, null otherwise.
@@ -45,7 +46,7 @@ namespace QuariLix.Csv
         public void AddRecord(T record)
         {
             foreach (string value in record.ToValues(param))
-                if (value.IndexOfAny(new char[] { '\r', '\n' }) >= 0)
+                if (value.IndexOfAny(lineBreaks) >= 0)
                     throw new ArgumentException("A value of a record cannot hold a line break.", "record");
             records.Add(record);
         }
