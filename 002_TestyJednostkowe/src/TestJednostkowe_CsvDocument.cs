@@ -33,8 +33,8 @@ namespace TestyJednostkowe
         }
 
         [TestMethod]
-        [ExpectedException(typeof(NullReferenceException))]
-        public static void CreateEmptyFileTest()
+        [ExpectedException(typeof(ArgumentNullException))]
+        public void CreateEmptyFileTest()
         {
             string directoryFullName = null;
 
@@ -44,21 +44,20 @@ namespace TestyJednostkowe
             CsvRecordParam param = null;
 
             // Passes a null directory together with a null param and expects
-            // NullReferenceException.
+            // ArgumentNullException.
             var doc = CsvDocumentNet<OsobaTest>.CreateEmptyFile(directoryFullName, separator, fileName, extension, param);
         }
 
         [TestMethod]
-        [ExpectedException(typeof(NullReferenceException))]
-        public static void LoadTest()
+        [ExpectedException(typeof(ArgumentNullException))]
+        public void LoadTest()
         {
             string filePath = null;
 
             char separator = ';';
             CsvRecordParam param = null;
 
-            // A null path is expected to surface as NullReferenceException rather than an argument
-            // exception.
+            // A null path is expected to surface as ArgumentNullException.
             var doc = CsvDocumentNet<OsobaTest>.Load(filePath, separator, param);
         }
 
