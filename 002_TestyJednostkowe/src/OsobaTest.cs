@@ -36,8 +36,8 @@ namespace TestyJednostkowe
 
         public override string ToString()
         {
-            // Age in whole years from days divided by 365.25, e.g. 7305 days gives 20.
-            return $"{Imię} {Nazwisko} ({Math.Round((DateTime.Today - DataUrodzenia).TotalDays/365.25)})";
+            // Age in completed whole years: days divided by 365.25, rounded down, e.g. 7305 days gives 20.
+            return $"{Imię} {Nazwisko} ({Math.Floor((DateTime.Today - DataUrodzenia).TotalDays/365.25)})";
         }
     }
 }
