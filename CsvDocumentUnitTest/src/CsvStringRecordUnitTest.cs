@@ -16,7 +16,7 @@ namespace CsvDocumentUnitTest
         /// Runs before each test, so TestRecord1 holds no values at the start of every test.
         /// </summary>
         [TestInitialize()]
-        public void CsvStringsRecordTest1()
+        public void InitMethod()
         {
             this.TestRecord1 = new QuariLix.Csv.CsvStringsRecord();
         }
