@@ -205,10 +205,7 @@ namespace CsvDocumentUnitTest
             // The separator given to Load has to match the one used by SaveAs, or the records
             // split differently.
             QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<string>> target = QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<string>>.Load("test.txt", ';', null);
-            QuariLix.Csv.CsvUniformRecord<string>[] a=TestClass2.GetRecords();
-            QuariLix.Csv.CsvUniformRecord<string>[] b = target.GetRecords();
-            // Only the counts are compared; the arrays a and b are read but their values are not
-            // checked.
+            // Only the counts are compared.
             Assert.AreEqual(TestClass2.Count, target.Count);
         }
         #endregion
