@@ -23,7 +23,7 @@ namespace CsvDocumentUnitTest
         /// </summary>
         public QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<string>> TestClass2 ;
         /// <summary>
-        /// Never assigned in the shown tests, so it stays null.
+        /// Never assigned in these tests, so it stays null.
         /// </summary>
         public QuariLix.Csv.CsvDocumentNet<QuariLix.Csv.CsvUniformRecord<int>> TestClass3 ;
 

@@ -14,7 +14,7 @@ namespace TestyJednostkowe
         public void Inicjacja()
         {
             element = new CsvUniformRecord<OsobaTest>();
-            // Ten identical "1" entries; no test shown reads this array.
+            // Ten identical "1" entries; no test reads this array.
             values = new string[10];
             for (int i = 0; i < values.Length; i++)
             {
